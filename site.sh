@@ -33,7 +33,7 @@ database() {
       || su postgres -c "psql -qc \"CREATE ROLE recetas LOGIN PASSWORD 'recetas'\""
    su postgres -c "psql -Atc \"SELECT 1 FROM pg_database WHERE datname = 'recetas'\"" | grep -q 1 \
       || su postgres -c "createdb -O recetas recetas"
-   PGPASSWORD=recetas psql -h 127.0.0.1 -U recetas -d recetas -v ON_ERROR_STOP=1 -q -f src/schema.sql
+   PGPASSWORD=recetas PGOPTIONS="-c client_min_messages=warning" psql -h 127.0.0.1 -U recetas -d recetas -v ON_ERROR_STOP=1 -q -f src/schema.sql
 }
 
 build() {

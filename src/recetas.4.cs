@@ -24,6 +24,7 @@ namespace GeneXus.Programs {
       {
          initialize( ) ;
          initialize_properties( ) ;
+         init_web_controls( ) ;
          gxfirstwebparm = GetNextPar( ) ;
          gxfirstwebparm_bkp = gxfirstwebparm;
          if ( StringUtil.StrCmp(gxfirstwebparm, "dyncall") == 0 )
@@ -288,6 +289,10 @@ namespace GeneXus.Programs {
             edtUIdEstacion_Enabled = 0;
             A5UIdEstacion = AV12Insert_UIdEstacion;
             context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A5UIdEstacion", StringUtil.LTrim( StringUtil.Str( (decimal)(A5UIdEstacion), 9, 0)));
+         }
+         if ( StringUtil.StrCmp(Gx_mode, "INS") == 0 )
+         {
+            StandaloneModalInsert( ) ;
          }
          if ( StringUtil.StrCmp(Gx_mode, "DSP") == 0 )
          {

@@ -123,7 +123,7 @@ namespace Recetas.Tests
 
         public static string HostLog()
         {
-            using (var stream = new FileStream(Environment.GetEnvironmentVariable("RECETAS_HOST_LOG") ?? "../build/host.log", FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (var stream = new FileStream(Environment.GetEnvironmentVariable("RECETAS_HOST_LOG") ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../build/host.log"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 return new StreamReader(stream).ReadToEnd();
         }
     }
