@@ -17,8 +17,8 @@ namespace GeneXus.Programs {
 
       /// <summary>
       /// The request: recetas.aspx?MODE,ID or ?viewer,ID draws the form, a POST of it runs the
-      /// event that its button names; ?dyncall,CHECK,VALUE and ?gxajaxExecAct_gxLoad_NN,ID answer
-      /// the field checks of recetas.js.
+      /// event that its button names; ?dyncall,CHECK,VALUE (called by recetas.js) and
+      /// ?gxajaxExecAct_gxLoad_NN,ID answer the field checks.
       /// </summary>
       public override void webExecute( )
       {
