@@ -47,7 +47,13 @@ build() {
 stop_site() {
    for name in nginx host; do
       if [ -f "$BUILD/$name.pid" ]; then
-         kill "$(cat "$BUILD/$name.pid")" 2>/dev/null || true
+         local pid
+         pid=$(cat "$BUILD/$name.pid")
+         kill "$pid" 2>/dev/null || true
+         for _ in $(seq 1 50); do
+            kill -0 "$pid" 2>/dev/null || break
+            sleep 0.2
+         done
          rm -f "$BUILD/$name.pid"
       fi
    done
