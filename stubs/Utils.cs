@@ -136,7 +136,6 @@ namespace GeneXus.Utils
 
       public string Source
       {
-         get { return source; }
          set { source = Path.Combine( basePath, value ) ; }
       }
 
