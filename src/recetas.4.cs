@@ -668,8 +668,9 @@ namespace GeneXus.Programs {
       }
 
       /// <summary>
-      /// Shows the recipe that a browse button reached, for change; where there is none the form
-      /// stays as it is.
+      /// Shows the recipe that a browse button reached, for change, as a form opened without a
+      /// recipe does: the one that the address named no longer takes the key's place. Where there
+      /// is none the form stays as it is.
       /// </summary>
       protected void browse077( )
       {
@@ -680,6 +681,7 @@ namespace GeneXus.Programs {
          else
          {
             Gx_mode = "UPD";
+            AV7UIdReceta = 0;
             getByPrimaryKey( ) ;
             standaloneModal( ) ;
          }

@@ -7,7 +7,7 @@ CREATE TABLE IF NOT EXISTS Estaciones (
 );
 CREATE TABLE IF NOT EXISTS Recetas (
    UIdReceta serial PRIMARY KEY,
-   Recetas_Email varchar(100),
+   Recetas_Email text,
    UTitulo text,
    Recetas_Descripcion text,
    UDificultad integer,

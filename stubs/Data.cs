@@ -26,10 +26,12 @@ namespace GeneXus.Data.NTier
 
    public class FieldSetter
    {
+      private readonly GxContext context;
       private readonly NpgsqlCommand command;
 
-      internal FieldSetter( NpgsqlCommand command )
+      internal FieldSetter( GxContext context, NpgsqlCommand command )
       {
+         this.context = context;
          this.command = command;
       }
 
@@ -38,11 +40,11 @@ namespace GeneXus.Data.NTier
          command.Parameters.AddWithValue( "p" + index, value ?? DBNull.Value ) ;
       }
 
-      // A blob parameter is the path of the file whose bytes are stored.
+      // A blob parameter is the path of the file of the blobs folder whose bytes are stored.
       public void SetParameterBlob( int index, string path, bool isNull )
       {
          bool none = isNull || string.IsNullOrWhiteSpace( path );
-         command.Parameters.AddWithValue( "p" + index, NpgsqlDbType.Bytea, none ? (Object)DBNull.Value : File.ReadAllBytes( path ) ) ;
+         command.Parameters.AddWithValue( "p" + index, NpgsqlDbType.Bytea, none ? (Object)DBNull.Value : File.ReadAllBytes( context.BlobFile( path ) ) ) ;
       }
    }
 
@@ -113,7 +115,7 @@ namespace GeneXus.Data.NTier
          {
             using ( NpgsqlCommand command = dataStore.Command( cursors[cursor] ) )
             {
-               helper.setParameters( cursor, new FieldSetter( command ), parms ) ;
+               helper.setParameters( cursor, new FieldSetter( context, command ), parms ) ;
                using ( NpgsqlDataReader reader = command.ExecuteReader( ) )
                {
                   while ( reader.Read( ) )

@@ -35,7 +35,15 @@ namespace GeneXus.Http
          {
             InitializeDynEvents( ) ;
          }
-         webExecute( ) ;
+         // A request that fails midway leaves no transaction, nor the lock of a row, open.
+         try
+         {
+            webExecute( ) ;
+         }
+         finally
+         {
+            context.CloseConnections( ) ;
+         }
       }
 
       public abstract void webExecute( );

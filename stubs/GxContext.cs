@@ -190,6 +190,13 @@ namespace GeneXus.Application
          return Path.Combine( folder, Guid.NewGuid( ).ToString( "N" ) + extension );
       }
 
+      // The file of the blobs folder that a path names: only its file name is taken, so no path
+      // leads out of the folder.
+      internal string BlobFile( string path )
+      {
+         return Path.Combine( GetPhysicalPath( ), "blobs", Path.GetFileName( path ) );
+      }
+
       // The URL, relative to the site, of a file under the site.
       public string PathToRelativeUrl( string path )
       {

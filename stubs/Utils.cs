@@ -14,7 +14,7 @@ namespace GeneXus.Utils
 {
    public class LocalUtil
    {
-      private static readonly string[] dateTimeFormats = { "dd/MM/yyyy HH:mm:ss", "dd/MM/yyyy HH:mm", "dd/MM/yyyy" };
+      private static readonly string[] dateTimeFormats = { "d/M/yyyy H:mm:ss", "d/M/yyyy H:mm", "d/M/yyyy" };
 
       // Blank or unreadable text gives 0.
       public decimal CToN( string text, string thousandsSeparator, string decimalPoint )
@@ -134,9 +134,10 @@ namespace GeneXus.Utils
          this.basePath = basePath;
       }
 
+      // A photo is a file of the site's blobs folder: only the file name of the value is taken.
       public string Source
       {
-         set { source = Path.Combine( basePath, value ) ; }
+         set { source = Path.Combine( basePath, "blobs", Path.GetFileName( value ) ) ; }
       }
 
       // The file is renamed to carry the extension given.

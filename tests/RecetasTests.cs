@@ -54,7 +54,9 @@ namespace Recetas.Tests
         public void Confirm_InInsert_StoresTheRecipe_AndDrawsAClearedForm()
         {
             Db.AddRecipe();
-            var page = browser.Post(browser.Get("recetas.aspx?INS,0"), "EENTER.", Recipe());
+            var recipe = Recipe();
+            recipe["UFECHACREACION"] = "13/12/2026 9:30:00";
+            var page = browser.Post(browser.Get("recetas.aspx?INS,0"), "EENTER.", recipe);
             Assert.Contains("Los datos fueron agregados@", page.Messages);
             Assert.Equal("", page.Fields["UTITULO"]);
             Assert.Equal("0", page.Fields["UIDRECETA"]);
@@ -66,7 +68,7 @@ namespace Recetas.Tests
                 Assert.True(row.Read());
                 Assert.Equal(2, row.GetInt32(0));
                 Assert.Equal(1800m, row.GetDecimal(2));
-                Assert.Equal(new DateTime(2026, 12, 13, 10, 30, 0), row.GetDateTime(3));
+                Assert.Equal(new DateTime(2026, 12, 13, 9, 30, 0), row.GetDateTime(3));
                 Assert.Equal(4.25m, row.GetDecimal(4));
                 Assert.Equal(2, row.GetInt32(5));
                 Assert.True(row.GetBoolean(6));
@@ -118,9 +120,11 @@ namespace Recetas.Tests
         {
             int id = Db.AddRecipe("Guiso");
             var form = browser.Get("recetas.aspx?UPD," + id);
-            var page = browser.Post(form, "EENTER.", new Dictionary<string, string> { { "UTITULO", "Guiso de lentejas" }, { "RECETAS_COSTO", "2500" } });
+            string email = new string('c', 120) + "@example.com";
+            var page = browser.Post(form, "EENTER.", new Dictionary<string, string> { { "UTITULO", "Guiso de lentejas" }, { "RECETAS_COSTO", "2500" }, { "RECETAS_EMAIL", email } });
             Assert.Equal(HttpStatusCode.Found, page.Status);
             Assert.EndsWith("recetas.aspx?INS,0", page.Location);
+            Assert.Equal(email, Db.Scalar("SELECT Recetas_Email FROM Recetas WHERE UIdReceta = @id", "id", id));
             Assert.Equal("Guiso de lentejas", Db.Scalar("SELECT UTitulo FROM Recetas WHERE UIdReceta = @id", "id", id));
             Assert.Equal(2500m, Db.Scalar("SELECT Recetas_Costo FROM Recetas WHERE UIdReceta = @id", "id", id));
 
@@ -225,6 +229,11 @@ namespace Recetas.Tests
             page = browser.Post(page, "ENEXT.");
             Assert.Equal("9", page.Fields["UIDRECETA"]);
             Assert.Equal(new[] { "No hay más registros para recorrer@" }, page.Messages);
+
+            // A recipe reached from a form opened for another one is the one saved.
+            page = browser.Post(browser.Get("recetas.aspx?UPD,3"), "ENEXT.");
+            Assert.Equal(HttpStatusCode.Found, browser.Post(page, "EENTER.", new Dictionary<string, string> { { "UTITULO", "Receta cinco" } }).Status);
+            Assert.Equal("Receta cinco", Db.Scalar("SELECT UTitulo FROM Recetas WHERE UIdReceta = 5"));
         }
 
         [Fact]
@@ -254,6 +263,19 @@ namespace Recetas.Tests
 
             Assert.Equal(HttpStatusCode.Found, browser.Post(form, "EENTER.", new Dictionary<string, string> { { "UTITULO", "Con foto" } }).Status);
             Assert.Equal(png, (byte[])Db.Scalar("SELECT Recetas_Foto FROM Recetas WHERE UTitulo = 'Con foto'"));
+
+            // A save that fails midway, here for a photo file gone from the site, leaves the recipe free to save.
+            form = browser.Get("recetas.aspx?UPD," + id);
+            System.IO.File.Delete(form.Fields["RECETAS_FOTO_gxBlob"]);
+            Assert.Equal(HttpStatusCode.InternalServerError, browser.Post(form, "EENTER.").Status);
+            Assert.Equal(HttpStatusCode.Found, browser.Post(browser.Get("recetas.aspx?UPD," + id), "EENTER.", new Dictionary<string, string> { { "UTITULO", "Otra vez" } }).Status);
+
+            // A photo whose name ends in .aspx is served as the file it is.
+            var unknown = Recipe();
+            unknown["UIDMOMENTODIA"] = "7";
+            form = browser.Post(browser.Get("recetas.aspx?INS,0"), "EENTER.", unknown, png, "foto.aspx");
+            url = System.Text.RegularExpressions.Regex.Match(form.Html, "<img id=\"RECETAS_FOTO_img\" src=\"([^\"]+\\.aspx)\"").Groups[1].Value;
+            Assert.Equal(png, browser.Bytes(url));
         }
 
         [Fact]

@@ -29,7 +29,7 @@ namespace Recetas.Tests
         }
 
         // Posts a drawn form back as its button does: every field and hidden field it drew, changed as given.
-        public Page Post(Page page, string eventName, IDictionary<string, string> changes = null, byte[] photo = null)
+        public Page Post(Page page, string eventName, IDictionary<string, string> changes = null, byte[] photo = null, string photoName = "foto.png")
         {
             var content = new MultipartFormDataContent();
             var fields = new Dictionary<string, string>(page.Fields);
@@ -39,7 +39,7 @@ namespace Recetas.Tests
             foreach (var field in fields)
                 content.Add(new StringContent(field.Value), field.Key);
             if (photo != null)
-                content.Add(new ByteArrayContent(photo), "RECETAS_FOTO", "foto.png");
+                content.Add(new ByteArrayContent(photo), "RECETAS_FOTO", photoName);
             return new Page(client.PostAsync(new Uri(new Uri(Url), page.Action), content).Result);
         }
     }
