@@ -25,7 +25,7 @@ namespace GeneXus.Programs
 		/// </summary>
 		protected void gxLoad_14( int A5UIdEstacion )
 		{
-			/* Using cursor T000714 */
+			/* Using cursor T00078 */
 			pr_datastore1.execute(6, new Object[] {A5UIdEstacion});
 			// Status 101 from the datastore means no row was returned; it is used that way
 			// throughout this class.

@@ -614,7 +614,7 @@ namespace GeneXus.Programs {
       /// </summary>
       protected void gxLoad_13( int A7UIdMomentoDia )
       {
-         /* Using cursor T000713 */
+         /* Using cursor T00077 */
          pr_datastore1.execute(5, new Object[] {A7UIdMomentoDia});
          if ( (pr_datastore1.getStatus(5) == 101) )
          {
